@@ -1,0 +1,24 @@
+using System;
+using System.Security.Principal;
+using System.DirectoryServices;
+using System.Linq;
+
+namespace SudokuGenerator.classes
+{
+    public class UniqueIdentifier
+    {
+        public static SecurityIdentifier GetComputerSid()
+        {
+            DirectoryEntry root = new DirectoryEntry(String.Format("WinNT://{0},Computer", Environment.MachineName));
+            // AccountDomainSid drops the relative ID from the first child entry's SID, leaving the
+            // machine's own SID part.
+            byte[] sid = (byte[])root.Children.Cast<DirectoryEntry>().First<DirectoryEntry>().InvokeGet("objectSID");
+
+            SecurityIdentifier computerSid = new SecurityIdentifier(sid, 0);
+
+            return computerSid.AccountDomainSid;
+        }
+
+    }
+
+}
