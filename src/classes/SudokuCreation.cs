@@ -432,8 +432,8 @@ namespace SudokuGenerator.classes
 
 
         /// <summary>
-        /// Runs NumeroBarajamientos random swaps, then hides cells according to difficulty and
-        /// paints the grid. Every swap keeps rows, columns and blocks valid, so the result is still
+        /// Runs NumeroBarajamientos random swaps, then paints the grid and hides cells according to
+        /// difficulty. Every swap keeps rows, columns and blocks valid, so the result is still
         /// a full solution.
         /// </summary>
         public void barajar(ref Panel panel, ref Dictionary<string, string> HideSudoku, ref Dictionary<string, string> MemSudoku)
@@ -471,11 +471,11 @@ namespace SudokuGenerator.classes
                 r2 = RandomNumbers.random(3, r1, r2);
             }
 
-            // Cells are hidden before painting, and the loop above runs on MemSudoku.
-            esconder_cuadros(ref panel, ref HideSudoku, ref MemSudoku, int.Parse(StaticData.getDifficulty()));
             // Paints from StaticData.sudoku.memsudoku rather than the MemSudoku argument, so this
             // is only correct when they are the same dictionary.
             pintar_mem(ref panel);
+            // Cells are hidden after painting, so the painted solution does not refill them.
+            esconder_cuadros(ref panel, ref HideSudoku, ref MemSudoku, int.Parse(StaticData.getDifficulty()));
         }
 
         public void pintar_mem(ref Panel panel)

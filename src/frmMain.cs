@@ -1,0 +1,61 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using SudokuGenerator.classes;
+
+namespace SudokuGenerator
+{
+    public partial class frmMain : Form
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+            // One text box a cell, named as SudokuCreation keys its cells, with a gap between
+            // blocks.
+            for (int i = 1; i <= 3; i++)
+                for (int j = 1; j <= 3; j++)
+                    for (int k = 1; k <= 3; k++)
+                        for (int l = 1; l <= 3; l++)
+                        {
+                            TextBox txt = new TextBox();
+                            txt.Name = "txtA" + i.ToString() + j.ToString() + "a" + k.ToString() + l.ToString();
+                            txt.MaxLength = 1;
+                            txt.TextAlign = HorizontalAlignment.Center;
+                            txt.Size = new Size(26, 26);
+                            txt.Location = new Point(((j - 1) * 3 + l - 1) * 30 + (j - 1) * 6, ((i - 1) * 3 + k - 1) * 30 + (i - 1) * 6);
+                            panel.Controls.Add(txt);
+                        }
+            StaticData.sudoku = new SudokuCreation();
+            dificultad_Click(dificultadToolStripMenuItem.DropDownItems[StaticData.Difficulty], EventArgs.Empty);
+        }
+
+        private void nuevoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            StaticData.sudoku = new SudokuCreation();
+            StaticData.sudoku.initialize_sudoku(ref StaticData.sudoku.memsudoku);
+            if (RandomNumbers.random(2, 0) == 1)
+                StaticData.sudoku.inicializar_sudoku_principal_1(ref StaticData.sudoku.memsudoku);
+            else
+                StaticData.sudoku.inicializar_sudoku_principal_2(ref StaticData.sudoku.memsudoku);
+            StaticData.sudoku.activesudoku = true;
+            StaticData.sudoku.segundos = 0;
+            StaticData.sudoku.barajar(ref panel, ref StaticData.sudoku.hidesudoku, ref StaticData.sudoku.memsudoku);
+        }
+
+        private void dificultad_Click(object sender, EventArgs e)
+        {
+            StaticData.Difficulty = dificultadToolStripMenuItem.DropDownItems.IndexOf(sender as ToolStripItem);
+            for (int i = 0; i < dificultadToolStripMenuItem.DropDownItems.Count; i++)
+                (dificultadToolStripMenuItem.DropDownItems[i] as ToolStripMenuItem).Checked = i == StaticData.Difficulty;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (StaticData.sudoku.activesudoku)
+            {
+                StaticData.sudoku.segundos++;
+                lblTiempo.Text = StaticData.sudoku.segundos.ToString();
+            }
+        }
+    }
+}
