@@ -32,8 +32,13 @@ namespace SudokuGenerator
             this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dificilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.muyDificilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comprobarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resolverToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel = new System.Windows.Forms.Panel();
             this.lblTiempo = new System.Windows.Forms.Label();
+            this.lblGanados = new System.Windows.Forms.Label();
+            this.lblPerdidos = new System.Windows.Forms.Label();
+            this.lblEstado = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -42,7 +47,9 @@ namespace SudokuGenerator
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.nuevoToolStripMenuItem,
-            this.dificultadToolStripMenuItem});
+            this.dificultadToolStripMenuItem,
+            this.comprobarToolStripMenuItem,
+            this.resolverToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(306, 24);
@@ -95,6 +102,18 @@ namespace SudokuGenerator
             this.muyDificilToolStripMenuItem.Text = "Muy difícil";
             this.muyDificilToolStripMenuItem.Click += new System.EventHandler(this.dificultad_Click);
             // 
+            // comprobarToolStripMenuItem
+            // 
+            this.comprobarToolStripMenuItem.Name = "comprobarToolStripMenuItem";
+            this.comprobarToolStripMenuItem.Text = "Comprobar";
+            this.comprobarToolStripMenuItem.Click += new System.EventHandler(this.comprobarToolStripMenuItem_Click);
+            // 
+            // resolverToolStripMenuItem
+            // 
+            this.resolverToolStripMenuItem.Name = "resolverToolStripMenuItem";
+            this.resolverToolStripMenuItem.Text = "Resolver";
+            this.resolverToolStripMenuItem.Click += new System.EventHandler(this.resolverToolStripMenuItem_Click);
+            // 
             // panel
             // 
             this.panel.Location = new System.Drawing.Point(12, 36);
@@ -109,6 +128,24 @@ namespace SudokuGenerator
             this.lblTiempo.Name = "lblTiempo";
             this.lblTiempo.Text = "0";
             // 
+            // lblGanados
+            // 
+            this.lblGanados.AutoSize = true;
+            this.lblGanados.Location = new System.Drawing.Point(80, 330);
+            this.lblGanados.Name = "lblGanados";
+            // 
+            // lblPerdidos
+            // 
+            this.lblPerdidos.AutoSize = true;
+            this.lblPerdidos.Location = new System.Drawing.Point(180, 330);
+            this.lblPerdidos.Name = "lblPerdidos";
+            // 
+            // lblEstado
+            // 
+            this.lblEstado.AutoSize = true;
+            this.lblEstado.Location = new System.Drawing.Point(12, 354);
+            this.lblEstado.Name = "lblEstado";
+            // 
             // timer1
             // 
             this.timer1.Enabled = true;
@@ -117,7 +154,10 @@ namespace SudokuGenerator
             // 
             // frmMain
             // 
-            this.ClientSize = new System.Drawing.Size(306, 360);
+            this.ClientSize = new System.Drawing.Size(306, 380);
+            this.Controls.Add(this.lblEstado);
+            this.Controls.Add(this.lblPerdidos);
+            this.Controls.Add(this.lblGanados);
             this.Controls.Add(this.lblTiempo);
             this.Controls.Add(this.panel);
             this.Controls.Add(this.menuStrip1);
@@ -141,8 +181,13 @@ namespace SudokuGenerator
         private System.Windows.Forms.ToolStripMenuItem normalToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dificilToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem muyDificilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comprobarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resolverToolStripMenuItem;
         private System.Windows.Forms.Panel panel;
         private System.Windows.Forms.Label lblTiempo;
+        private System.Windows.Forms.Label lblGanados;
+        private System.Windows.Forms.Label lblPerdidos;
+        private System.Windows.Forms.Label lblEstado;
         private System.Windows.Forms.Timer timer1;
     }
 }

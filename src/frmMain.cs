@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SudokuGenerator.classes;
@@ -27,6 +28,7 @@ namespace SudokuGenerator
                         }
             StaticData.sudoku = new SudokuCreation();
             dificultad_Click(dificultadToolStripMenuItem.DropDownItems[StaticData.Difficulty], EventArgs.Empty);
+            mostrar_marcador();
         }
 
         private void nuevoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -40,6 +42,7 @@ namespace SudokuGenerator
             StaticData.sudoku.activesudoku = true;
             StaticData.sudoku.segundos = 0;
             StaticData.sudoku.barajar(ref panel, ref StaticData.sudoku.hidesudoku, ref StaticData.sudoku.memsudoku);
+            lblEstado.Text = string.Empty;
         }
 
         private void dificultad_Click(object sender, EventArgs e)
@@ -47,6 +50,40 @@ namespace SudokuGenerator
             StaticData.Difficulty = dificultadToolStripMenuItem.DropDownItems.IndexOf(sender as ToolStripItem);
             for (int i = 0; i < dificultadToolStripMenuItem.DropDownItems.Count; i++)
                 (dificultadToolStripMenuItem.DropDownItems[i] as ToolStripMenuItem).Checked = i == StaticData.Difficulty;
+        }
+
+        private void comprobarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!StaticData.sudoku.activesudoku)
+                return;
+            Dictionary<string, string> jugada = new Dictionary<string, string>();
+            foreach (Control txt in panel.Controls)
+                jugada.Add(txt.Name, txt.Text);
+            if (StaticData.sudoku.check_lineas(ref jugada) && StaticData.sudoku.check_columnas(ref jugada) && StaticData.sudoku.check_cuadros(ref jugada))
+            {
+                StaticData.sudoku.activesudoku = false;
+                StaticData.sudoku_winned++;
+                lblEstado.Text = "Resuelto en " + StaticData.sudoku.segundos.ToString() + " segundos";
+                mostrar_marcador();
+            }
+            else
+                lblEstado.Text = "Aún no está resuelto";
+        }
+
+        private void resolverToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!StaticData.sudoku.activesudoku)
+                return;
+            StaticData.sudoku.mostrar_cuadros(ref panel, ref StaticData.sudoku.hidesudoku, ref StaticData.sudoku.memsudoku, int.Parse(StaticData.getDifficulty()));
+            StaticData.sudoku.activesudoku = false;
+            StaticData.sudoku_lost++;
+            mostrar_marcador();
+        }
+
+        private void mostrar_marcador()
+        {
+            lblGanados.Text = "Ganados: " + StaticData.sudoku_winned.ToString();
+            lblPerdidos.Text = "Perdidos: " + StaticData.sudoku_lost.ToString();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

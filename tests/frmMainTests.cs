@@ -33,6 +33,17 @@ namespace SudokuGenerator.Tests
             return form.Controls.Find("panel", false).First().Controls.Cast<TextBox>().ToArray();
         }
 
+        private string text(string name)
+        {
+            return form.Controls.Find(name, false).First().Text;
+        }
+
+        private void fill_hidden()
+        {
+            foreach (TextBox txt in cells().Where(x => StaticData.sudoku.hidesudoku.ContainsKey(x.Name)))
+                txt.Text = StaticData.sudoku.hidesudoku[txt.Name];
+        }
+
         [Fact]
         public void NewGameHidesTheLevelsCountOfAValidGrid()
         {
@@ -61,7 +72,55 @@ namespace SudokuGenerator.Tests
                 Thread.Sleep(20);
             }
             Assert.InRange(StaticData.sudoku.segundos, 1, 3);
-            Assert.Equal(StaticData.sudoku.segundos.ToString(), form.Controls.Find("lblTiempo", false).First().Text);
+            Assert.Equal(StaticData.sudoku.segundos.ToString(), text("lblTiempo"));
+        }
+
+        [Fact]
+        public void CheckingTheSolvedGridWinsOnce()
+        {
+            int winned = StaticData.sudoku_winned, lost = StaticData.sudoku_lost;
+            click("nuevoToolStripMenuItem");
+            StaticData.sudoku.segundos = 140;
+            fill_hidden();
+            click("comprobarToolStripMenuItem");
+            Assert.False(StaticData.sudoku.activesudoku);
+            Assert.Equal(winned + 1, StaticData.sudoku_winned);
+            Assert.Contains("140", text("lblEstado"));
+            Assert.Contains((winned + 1).ToString(), text("lblGanados"));
+            // Once the game is over, neither item does anything.
+            click("comprobarToolStripMenuItem");
+            click("resolverToolStripMenuItem");
+            Assert.Equal(winned + 1, StaticData.sudoku_winned);
+            Assert.Equal(lost, StaticData.sudoku_lost);
+        }
+
+        [Fact]
+        public void CheckingAnEmptyOrWrongCellGoesOn()
+        {
+            int winned = StaticData.sudoku_winned;
+            click("nuevoToolStripMenuItem");
+            fill_hidden();
+            TextBox txt = cells().First(x => StaticData.sudoku.hidesudoku.ContainsKey(x.Name));
+            foreach (string wrong in new[] { string.Empty, StaticData.sudoku.hidesudoku[txt.Name] == "1" ? "2" : "1" })
+            {
+                txt.Text = wrong;
+                click("comprobarToolStripMenuItem");
+                Assert.True(StaticData.sudoku.activesudoku);
+                Assert.Equal(winned, StaticData.sudoku_winned);
+                Assert.NotEqual(string.Empty, text("lblEstado"));
+            }
+        }
+
+        [Fact]
+        public void GivingUpShowsTheSolution()
+        {
+            int lost = StaticData.sudoku_lost;
+            click("nuevoToolStripMenuItem");
+            click("resolverToolStripMenuItem");
+            Assert.All(cells(), x => Assert.Equal(StaticData.sudoku.memsudoku[x.Name], x.Text));
+            Assert.False(StaticData.sudoku.activesudoku);
+            Assert.Equal(lost + 1, StaticData.sudoku_lost);
+            Assert.Contains((lost + 1).ToString(), text("lblPerdidos"));
         }
     }
 }
