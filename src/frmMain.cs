@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using SudokuGenerator.classes;
 
@@ -8,6 +9,8 @@ namespace SudokuGenerator
 {
     public partial class frmMain : Form
     {
+        private UserDB userdb;
+
         public frmMain()
         {
             InitializeComponent();
@@ -28,6 +31,13 @@ namespace SudokuGenerator
                         }
             StaticData.sudoku = new SudokuCreation();
             dificultad_Click(dificultadToolStripMenuItem.DropDownItems[StaticData.Difficulty], EventArgs.Empty);
+            userdb = UserDB.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "user.xml"));
+            StaticData.sudoku_winned = userdb.A;
+            if (string.IsNullOrEmpty(userdb.Z))
+            {
+                userdb.Z = UniqueIdentifier.GetComputerSid().ToString();
+                userdb.Save();
+            }
             mostrar_marcador();
         }
 
@@ -63,6 +73,8 @@ namespace SudokuGenerator
             {
                 StaticData.sudoku.activesudoku = false;
                 StaticData.sudoku_winned++;
+                userdb.A = StaticData.sudoku_winned;
+                userdb.Save();
                 lblEstado.Text = "Resuelto en " + StaticData.sudoku.segundos.ToString() + " segundos";
                 mostrar_marcador();
             }

@@ -1,8 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using SudokuGenerator;
+using SudokuGenerator.classes;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,7 +12,14 @@ namespace SudokuGenerator.Tests
 {
     public class frmMainTests : IDisposable
     {
-        private readonly frmMain form = new frmMain();
+        private readonly string userxml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "user.xml");
+        private frmMain form;
+
+        public frmMainTests()
+        {
+            File.Delete(userxml);
+            form = new frmMain();
+        }
 
         public void Dispose()
         {
@@ -75,6 +83,13 @@ namespace SudokuGenerator.Tests
             Assert.Equal(StaticData.sudoku.segundos.ToString(), text("lblTiempo"));
         }
 
+        private void win()
+        {
+            click("nuevoToolStripMenuItem");
+            fill_hidden();
+            click("comprobarToolStripMenuItem");
+        }
+
         [Fact]
         public void CheckingTheSolvedGridWinsOnce()
         {
@@ -121,6 +136,32 @@ namespace SudokuGenerator.Tests
             Assert.False(StaticData.sudoku.activesudoku);
             Assert.Equal(lost + 1, StaticData.sudoku_lost);
             Assert.Contains((lost + 1).ToString(), text("lblPerdidos"));
+        }
+
+        [Fact]
+        public void WonCountAndIdSurviveARestart()
+        {
+            string id = UserDB.Load(userxml).Z;
+            Assert.StartsWith("S-1-5-21-", id);
+            win();
+            win();
+            form.Dispose();
+            form = new frmMain();
+            Assert.Equal(2, StaticData.sudoku_winned);
+            Assert.Contains("2", text("lblGanados"));
+            Assert.Equal(id, UserDB.Load(userxml).Z);
+            Assert.Equal(3, UserDB.Load(userxml).eon);
+        }
+
+        [Fact]
+        public void BrokenRecordGivesAFreshOne()
+        {
+            win();
+            File.WriteAllText(userxml, "not xml");
+            form.Dispose();
+            form = new frmMain();
+            Assert.Equal(0, StaticData.sudoku_winned);
+            Assert.StartsWith("S-1-5-21-", UserDB.Load(userxml).Z);
         }
     }
 }
