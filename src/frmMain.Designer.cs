@@ -34,6 +34,7 @@ namespace SudokuGenerator
             this.muyDificilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.comprobarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resolverToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.puntuacionesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel = new System.Windows.Forms.Panel();
             this.lblTiempo = new System.Windows.Forms.Label();
             this.lblGanados = new System.Windows.Forms.Label();
@@ -49,10 +50,11 @@ namespace SudokuGenerator
             this.nuevoToolStripMenuItem,
             this.dificultadToolStripMenuItem,
             this.comprobarToolStripMenuItem,
-            this.resolverToolStripMenuItem});
+            this.resolverToolStripMenuItem,
+            this.puntuacionesToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(306, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(500, 24);
             this.menuStrip1.TabIndex = 0;
             // 
             // nuevoToolStripMenuItem
@@ -114,6 +116,12 @@ namespace SudokuGenerator
             this.resolverToolStripMenuItem.Text = "Resolver";
             this.resolverToolStripMenuItem.Click += new System.EventHandler(this.resolverToolStripMenuItem_Click);
             // 
+            // puntuacionesToolStripMenuItem
+            // 
+            this.puntuacionesToolStripMenuItem.Name = "puntuacionesToolStripMenuItem";
+            this.puntuacionesToolStripMenuItem.Text = "Puntuaciones";
+            this.puntuacionesToolStripMenuItem.Click += new System.EventHandler(this.puntuacionesToolStripMenuItem_Click);
+            // 
             // panel
             // 
             this.panel.Location = new System.Drawing.Point(12, 36);
@@ -142,9 +150,9 @@ namespace SudokuGenerator
             // 
             // lblEstado
             // 
-            this.lblEstado.AutoSize = true;
             this.lblEstado.Location = new System.Drawing.Point(12, 354);
             this.lblEstado.Name = "lblEstado";
+            this.lblEstado.Size = new System.Drawing.Size(476, 120);
             // 
             // timer1
             // 
@@ -154,7 +162,7 @@ namespace SudokuGenerator
             // 
             // frmMain
             // 
-            this.ClientSize = new System.Drawing.Size(306, 380);
+            this.ClientSize = new System.Drawing.Size(500, 480);
             this.Controls.Add(this.lblEstado);
             this.Controls.Add(this.lblPerdidos);
             this.Controls.Add(this.lblGanados);
@@ -183,6 +191,7 @@ namespace SudokuGenerator
         private System.Windows.Forms.ToolStripMenuItem muyDificilToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem comprobarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem resolverToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem puntuacionesToolStripMenuItem;
         private System.Windows.Forms.Panel panel;
         private System.Windows.Forms.Label lblTiempo;
         private System.Windows.Forms.Label lblGanados;

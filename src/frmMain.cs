@@ -52,7 +52,12 @@ namespace SudokuGenerator
             StaticData.sudoku.activesudoku = true;
             StaticData.sudoku.segundos = 0;
             StaticData.sudoku.barajar(ref panel, ref StaticData.sudoku.hidesudoku, ref StaticData.sudoku.memsudoku);
-            lblEstado.Text = string.Empty;
+            Dictionary<string, string> respuesta = enviar(StaticData.url_envio_command_start_men, dato("id", userdb.Z), dato("dif", StaticData.Difficulty.ToString()));
+            if (respuesta.ContainsKey(StaticData.url_recepcion_data_SESSION))
+                StaticData.SESSION_SERVIDOR = respuesta[StaticData.url_recepcion_data_SESSION];
+            string mensaje;
+            respuesta.TryGetValue(StaticData.url_recepcion_data_MENSAJE, out mensaje);
+            lblEstado.Text = mensaje;
         }
 
         private void dificultad_Click(object sender, EventArgs e)
@@ -75,7 +80,11 @@ namespace SudokuGenerator
                 StaticData.sudoku_winned++;
                 userdb.A = StaticData.sudoku_winned;
                 userdb.Save();
-                lblEstado.Text = "Resuelto en " + StaticData.sudoku.segundos.ToString() + " segundos";
+                Dictionary<string, string> respuesta = enviar(StaticData.url_envio_command_stop_men, dato("id", userdb.Z), dato("dif", StaticData.Difficulty.ToString()), dato("seg", StaticData.sudoku.segundos.ToString()));
+                string mensaje, total;
+                respuesta.TryGetValue(StaticData.url_recepcion_data_MENSAJE, out mensaje);
+                respuesta.TryGetValue(StaticData.url_recepcion_data_MENSAJE_TOTAL, out total);
+                lblEstado.Text = "Resuelto en " + StaticData.sudoku.segundos.ToString() + " segundos" + Environment.NewLine + mensaje + Environment.NewLine + total;
                 mostrar_marcador();
             }
             else
@@ -90,6 +99,30 @@ namespace SudokuGenerator
             StaticData.sudoku.activesudoku = false;
             StaticData.sudoku_lost++;
             mostrar_marcador();
+        }
+
+        private void puntuacionesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> respuesta = StaticData.getDictionaryUrlContent(StaticData.url_scores);
+            if (respuesta.ContainsKey(StaticData.url_recepcion_data_MENSAJE_TOTAL))
+                lblEstado.Text = respuesta[StaticData.url_recepcion_data_MENSAJE_TOTAL];
+            else
+                lblEstado.Text = "Sin conexión con el servidor";
+        }
+
+        private static string dato(string nombre, string valor)
+        {
+            return nombre + StaticData.url_envio_separador_dato + valor;
+        }
+
+        /// <summary>
+        /// Sends the data pairs, encrypted, with the server's session and a command; gives the
+        /// reply's pairs, none when there is no server.
+        /// </summary>
+        private Dictionary<string, string> enviar(string comando, params string[] datos)
+        {
+            string str = Uri.EscapeDataString(EncDec.EncryptString(string.Join(StaticData.url_envio_separador_datos, datos), StaticData.key_32, StaticData.iv_16));
+            return StaticData.getDictionaryUrlContent(StaticData.url_envio_data + "?" + string.Join(StaticData.url_envio_separador_datos, dato(StaticData.url_envio_data_var, str), dato(StaticData.url_envio_data_ses, StaticData.SESSION_SERVIDOR), dato(StaticData.url_envio_data_com, comando)));
         }
 
         private void mostrar_marcador()

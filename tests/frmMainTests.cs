@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using SudokuGenerator.classes;
@@ -18,12 +21,24 @@ namespace SudokuGenerator.Tests
         public frmMainTests()
         {
             File.Delete(userxml);
+            // No test reaches outside the machine: a closed loopback port stands for no server.
+            StaticData.webclientdownload.Proxy = new WebProxy("127.0.0.1", free_port());
+            StaticData.SESSION_SERVIDOR = string.Empty;
             form = new frmMain();
         }
 
         public void Dispose()
         {
             form.Dispose();
+        }
+
+        private static int free_port()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         private ToolStripMenuItem item(string name)
@@ -162,6 +177,46 @@ namespace SudokuGenerator.Tests
             form = new frmMain();
             Assert.Equal(0, StaticData.sudoku_winned);
             Assert.StartsWith("S-1-5-21-", UserDB.Load(userxml).Z);
+        }
+
+        [Fact]
+        public void ScoreServerGetsTheSessionAndTheWonGames()
+        {
+            int port = free_port();
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "score_server.py");
+            using (Process server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port) { UseShellExecute = false }))
+            {
+                try
+                {
+                    for (int i = 0; i < 100 && !server.HasExited; i++)
+                        try { new TcpClient("127.0.0.1", port).Close(); break; }
+                        catch (SocketException) { Thread.Sleep(50); }
+                    StaticData.webclientdownload.Proxy = new WebProxy("127.0.0.1", port);
+                    win();
+                    string first = StaticData.SESSION_SERVIDOR;
+                    Assert.NotEqual(string.Empty, first);
+                    Assert.Contains("1", text("lblEstado").Split('\n')[2]);
+                    win();
+                    Assert.NotEqual(first, StaticData.SESSION_SERVIDOR);
+                    Assert.Contains("2", text("lblEstado").Split('\n')[2]);
+                    click("puntuacionesToolStripMenuItem");
+                    Assert.Equal(new[] { first, StaticData.SESSION_SERVIDOR }, text("lblEstado").Split('\n').Select(x => x.Split(' ').Last()));
+                }
+                finally
+                {
+                    server.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void WithoutServerTheGamePlaysWithNoSession()
+        {
+            win();
+            Assert.Equal(1, StaticData.sudoku_winned);
+            Assert.Equal(string.Empty, StaticData.SESSION_SERVIDOR);
+            click("puntuacionesToolStripMenuItem");
+            Assert.Contains("conexión", text("lblEstado"));
         }
     }
 }
