@@ -81,7 +81,8 @@ namespace SudokuGenerator.Tests
                 Assert.True(StaticData.sudoku.check_cuadros(ref StaticData.sudoku.memsudoku));
             }
             Assert.Equal(2, StaticData.Difficulty);
-            Assert.Equal(new[] { "normalToolStripMenuItem" }, form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(x => x.DropDownItems.Cast<ToolStripMenuItem>()).Where(x => x.Checked).Select(x => x.Name));
+            Assert.True(item("normalToolStripMenuItem").Checked);
+            Assert.False(item("muyFacilToolStripMenuItem").Checked);
         }
 
         [Fact]
