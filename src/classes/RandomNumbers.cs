@@ -5,6 +5,10 @@ namespace SudokuGenerator.classes
 {
     public class RandomNumbers
     {
+        // One generator for every call: new time-seeded ones made within the same few milliseconds
+        // would give the same values.
+        static Random r = new Random();
+
         /// <summary>
         /// Gives N true flags among 81, shuffled into random order; N outside 0 to 81 does not give
         /// exactly 81 entries.
@@ -18,7 +22,6 @@ namespace SudokuGenerator.classes
             for (int i = N + 1; i <= 81; i++)
                 toberemod.Add(false);
 
-            Random r = new Random();
             int n = toberemod.Count;
             while (n > 1)
             {
@@ -37,7 +40,6 @@ namespace SudokuGenerator.classes
 
         static public int random(int N, int distinto)
         {
-            Random r = new Random();
             int next = r.Next(1, N + 1);
 
             // Results lie in 1 to N, so 0 means no value is excluded.
@@ -54,7 +56,6 @@ namespace SudokuGenerator.classes
         }
         static public int random(int N, int distinto, int distinto2)
         {
-            Random r = new Random();
             int next = r.Next(1, N + 1);
 
             // distinto2 is excluded only when distinto is nonzero.
