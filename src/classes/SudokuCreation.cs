@@ -453,7 +453,7 @@ namespace SudokuGenerator.classes
                         intercambiar_cuadros_fila(ref MemSudoku, r1, r2);
                         break;
                     case 3:
-                        intercambiar_columnas(ref MemSudoku, 1, 2);
+                        intercambiar_columnas(ref MemSudoku, r1, r2);
                         break;
                     case 4:
                         intercambiar_cuadros_columna(ref MemSudoku, r1, r2);
