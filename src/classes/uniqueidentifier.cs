@@ -9,10 +9,12 @@ namespace SudokuGenerator.classes
     {
         public static SecurityIdentifier GetComputerSid()
         {
-            DirectoryEntry root = new DirectoryEntry(String.Format("WinNT://{0},Computer", Environment.MachineName));
             // AccountDomainSid drops the relative ID from the first child entry's SID, leaving the
             // machine's own SID part.
-            byte[] sid = (byte[])root.Children.Cast<DirectoryEntry>().First<DirectoryEntry>().InvokeGet("objectSID");
+            byte[] sid;
+            using (DirectoryEntry root = new DirectoryEntry(String.Format("WinNT://{0},Computer", Environment.MachineName)))
+            using (DirectoryEntry child = root.Children.Cast<DirectoryEntry>().First<DirectoryEntry>())
+                sid = (byte[])child.InvokeGet("objectSID");
 
             SecurityIdentifier computerSid = new SecurityIdentifier(sid, 0);
 

@@ -10,7 +10,7 @@ using System.Text;
 
 namespace System.DirectoryServices
 {
-    public class DirectoryEntry
+    public class DirectoryEntry : System.ComponentModel.Component
     {
         private readonly string path;
 
