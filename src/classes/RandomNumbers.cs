@@ -15,26 +15,26 @@ namespace SudokuGenerator.classes
         /// </summary>
         static public List<bool> random81(int N)
         {
-            List<bool> toberemod = new List<bool>();
+            List<bool> toberemoved = new List<bool>();
             for (int i = 1; i <= N; i++)
-                toberemod.Add(true);
+                toberemoved.Add(true);
 
             for (int i = N + 1; i <= 81; i++)
-                toberemod.Add(false);
+                toberemoved.Add(false);
 
-            int n = toberemod.Count;
+            int n = toberemoved.Count;
             while (n > 1)
             {
                 n--;
                 // k can equal n, so an element may stay put, keeping every ordering equally
                 // likely.
                 int k = r.Next(n + 1);
-                bool value = toberemod[k];
-                toberemod[k] = toberemod[n];
-                toberemod[n] = value;
+                bool value = toberemoved[k];
+                toberemoved[k] = toberemoved[n];
+                toberemoved[n] = value;
             }
 
-            return toberemod;
+            return toberemoved;
 
         }
 
