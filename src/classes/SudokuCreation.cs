@@ -438,13 +438,13 @@ namespace SudokuGenerator.classes
         /// </summary>
         public void barajar(ref Panel panel, ref Dictionary<string, string> HideSudoku, ref Dictionary<string, string> MemSudoku)
         {
-            int selecor = RandomNumbers.random(5,0);
+            int selector = RandomNumbers.random(5,0);
             int r1 = RandomNumbers.random(3,0);
             int r2 = RandomNumbers.random(3, r1);
 
             for (int i = 1; i <= NumeroBarajamientos; i++)
             {
-                switch (selecor)
+                switch (selector)
                 {
                     case 1:
                         intercambiar_filas(ref MemSudoku, r1, r2);
@@ -459,14 +459,14 @@ namespace SudokuGenerator.classes
                         intercambiar_cuadros_columna(ref MemSudoku, r1, r2);
                         break;
                     case 5:
-                        int selectorz = RandomNumbers.random(9, 0);
-                        int selectorz2 = RandomNumbers.random(9, selectorz);
-                        StaticData.sudoku.intercambiar_numeros(ref MemSudoku, selectorz, selectorz2);
+                        int numero1 = RandomNumbers.random(9, 0);
+                        int numero2 = RandomNumbers.random(9, numero1);
+                        StaticData.sudoku.intercambiar_numeros(ref MemSudoku, numero1, numero2);
                         break;
                 }
                 // The previous value is passed to random, which by its use here yields a different
                 // value, so the same kind of swap is not picked twice in a row.
-                selecor = RandomNumbers.random(5, selecor);
+                selector = RandomNumbers.random(5, selector);
                 r1 = RandomNumbers.random(3, r1, r2);
                 r2 = RandomNumbers.random(3, r1, r2);
             }
