@@ -114,11 +114,11 @@ namespace SudokuGenerator
 
         public static Dictionary<string, string> getDictionaryUrlContent(string url)
         {
-            string getUrlvalue = getUrlContent(url);
-            string[] getUrlvalues = getUrlvalue.Split(new string[] { url_recepcion_separador_datos }, StringSplitOptions.None);
-            string[][] getUrlvaluess = getUrlvalues.Select(x => x.Split(new string[] { url_recepcion_separador_dato }, StringSplitOptions.None)).ToArray();
+            string content = getUrlContent(url);
+            string[] items = content.Split(new string[] { url_recepcion_separador_datos }, StringSplitOptions.None);
+            string[][] splitItems = items.Select(x => x.Split(new string[] { url_recepcion_separador_dato }, StringSplitOptions.None)).ToArray();
             Dictionary<string, string> pairs = new Dictionary<string, string>();
-            foreach (string[] pair in getUrlvaluess)
+            foreach (string[] pair in splitItems)
                 if (pair.Length > 1)
                     pairs.Add(pair[0], pair[1]);
             return pairs;
