@@ -160,17 +160,17 @@ namespace SudokuGenerator.classes
             for (int i = 1; i <= 3; i++)
                 for (int j = 1; j <= 3; j++)
                 {
-                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "1" + j.ToString()] = "1";
-                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "2" + j.ToString()] = "2";
-                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "3" + j.ToString()] = "3";
+                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "1" + j.ToString()] = UNO;
+                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "2" + j.ToString()] = DOS;
+                    MemSudoku[TXT1 + "1" + i.ToString() + TXT2 + "3" + j.ToString()] = TRE;
 
-                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "1" + j.ToString()] = "4";
-                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "2" + j.ToString()] = "5";
-                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "3" + j.ToString()] = "6";
+                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "1" + j.ToString()] = CUA;
+                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "2" + j.ToString()] = CIN;
+                    MemSudoku[TXT1 + "2" + i.ToString() + TXT2 + "3" + j.ToString()] = SEI;
 
-                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "1" + j.ToString()] = "7";
-                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "2" + j.ToString()] = "8";
-                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "3" + j.ToString()] = "9";
+                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "1" + j.ToString()] = SIE;
+                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "2" + j.ToString()] = OCH;
+                    MemSudoku[TXT1 + "3" + i.ToString() + TXT2 + "3" + j.ToString()] = NUE;
                 }
         }
 
@@ -183,17 +183,17 @@ namespace SudokuGenerator.classes
             for (int i = 1; i <= 3; i++)
                 for (int j = 1; j <= 3; j++)
                 {
-                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "1"] = "1";
-                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "2"] = "2";
-                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "3"] = "3";
+                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "1"] = UNO;
+                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "2"] = DOS;
+                    MemSudoku[TXT1 + i.ToString() + "1" + TXT2 + j.ToString() + "3"] = TRE;
 
-                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "1"] = "4";
-                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "2"] = "5";
-                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "3"] = "6";
+                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "1"] = CUA;
+                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "2"] = CIN;
+                    MemSudoku[TXT1 + i.ToString() + "2" + TXT2 + j.ToString() + "3"] = SEI;
 
-                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "1"] = "7";
-                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "2"] = "8";
-                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "3"] = "9";
+                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "1"] = SIE;
+                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "2"] = OCH;
+                    MemSudoku[TXT1 + i.ToString() + "3" + TXT2 + j.ToString() + "3"] = NUE;
                 }
         }
 
@@ -202,17 +202,17 @@ namespace SudokuGenerator.classes
             for (int i = 1; i <= 3; i++)
                 for (int j = 1; j <= 3; j++)
                 {
-                    MemSudoku[TXT1 + "11" + TXT2 + i.ToString() + j.ToString()] = "1";
-                    MemSudoku[TXT1 + "12" + TXT2 + i.ToString() + j.ToString()] = "2";
-                    MemSudoku[TXT1 + "13" + TXT2 + i.ToString() + j.ToString()] = "3";
+                    MemSudoku[TXT1 + "11" + TXT2 + i.ToString() + j.ToString()] = UNO;
+                    MemSudoku[TXT1 + "12" + TXT2 + i.ToString() + j.ToString()] = DOS;
+                    MemSudoku[TXT1 + "13" + TXT2 + i.ToString() + j.ToString()] = TRE;
 
-                    MemSudoku[TXT1 + "21" + TXT2 + i.ToString() + j.ToString()] = "4";
-                    MemSudoku[TXT1 + "22" + TXT2 + i.ToString() + j.ToString()] = "5";
-                    MemSudoku[TXT1 + "23" + TXT2 + i.ToString() + j.ToString()] = "6";
+                    MemSudoku[TXT1 + "21" + TXT2 + i.ToString() + j.ToString()] = CUA;
+                    MemSudoku[TXT1 + "22" + TXT2 + i.ToString() + j.ToString()] = CIN;
+                    MemSudoku[TXT1 + "23" + TXT2 + i.ToString() + j.ToString()] = SEI;
 
-                    MemSudoku[TXT1 + "31" + TXT2 + i.ToString() + j.ToString()] = "7";
-                    MemSudoku[TXT1 + "32" + TXT2 + i.ToString() + j.ToString()] = "8";
-                    MemSudoku[TXT1 + "33" + TXT2 + i.ToString() + j.ToString()] = "9";
+                    MemSudoku[TXT1 + "31" + TXT2 + i.ToString() + j.ToString()] = SIE;
+                    MemSudoku[TXT1 + "32" + TXT2 + i.ToString() + j.ToString()] = OCH;
+                    MemSudoku[TXT1 + "33" + TXT2 + i.ToString() + j.ToString()] = NUE;
                 }
         }
 
@@ -501,7 +501,7 @@ namespace SudokuGenerator.classes
                     {
                         myList.Add(MemSudoku[TXT1 + get_fila(cuadro).Cuadro + j.ToString() + TXT2 + get_fila(cuadro).Minicuadro + k.ToString()].Trim());
                     }
-                if (myList.Contains("1") && myList.Contains("2") && myList.Contains("3") && myList.Contains("4") && myList.Contains("5") && myList.Contains("6") && myList.Contains("7") && myList.Contains("8") && myList.Contains("9"))
+                if (myList.Contains(UNO) && myList.Contains(DOS) && myList.Contains(TRE) && myList.Contains(CUA) && myList.Contains(CIN) && myList.Contains(SEI) && myList.Contains(SIE) && myList.Contains(OCH) && myList.Contains(NUE))
                     samevalues = true;
                 else
                 {
@@ -526,7 +526,7 @@ namespace SudokuGenerator.classes
                     {
                         myList.Add(MemSudoku[TXT1 + j.ToString() + get_fila(cuadro).Cuadro + TXT2 + k.ToString() + get_fila(cuadro).Minicuadro].Trim());
                     }
-                if (myList.Contains("1") && myList.Contains("2") && myList.Contains("3") && myList.Contains("4") && myList.Contains("5") && myList.Contains("6") && myList.Contains("7") && myList.Contains("8") && myList.Contains("9"))
+                if (myList.Contains(UNO) && myList.Contains(DOS) && myList.Contains(TRE) && myList.Contains(CUA) && myList.Contains(CIN) && myList.Contains(SEI) && myList.Contains(SIE) && myList.Contains(OCH) && myList.Contains(NUE))
                     samevalues = true;
                 else
                 {
@@ -551,7 +551,7 @@ namespace SudokuGenerator.classes
                     {
                         myList.Add(MemSudoku[TXT1 + get_fila(cuadro).Cuadro + get_fila(cuadro).Minicuadro + TXT2 + j.ToString() + k.ToString()].Trim());
                     }
-                if (myList.Contains("1") && myList.Contains("2") && myList.Contains("3") && myList.Contains("4") && myList.Contains("5") && myList.Contains("6") && myList.Contains("7") && myList.Contains("8") && myList.Contains("9"))
+                if (myList.Contains(UNO) && myList.Contains(DOS) && myList.Contains(TRE) && myList.Contains(CUA) && myList.Contains(CIN) && myList.Contains(SEI) && myList.Contains(SIE) && myList.Contains(OCH) && myList.Contains(NUE))
                     samevalues = true;
                 else
                 {
